@@ -1,0 +1,5 @@
+namespace Free_File_Manger
+{
+    internal delegate void USBWatcherEventDelegate(string sDeviceID);
+
+}
