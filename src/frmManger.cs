@@ -626,7 +626,7 @@ namespace Free_File_Manger
                 wc.DownloadProgressChanged += client_DownloadProgressChanged;
                 wc.DownloadFileCompleted += client_DownloadFileCompleted;
                 var s_fileName = url.Substring(url.LastIndexOf("/") + 1, url.Length - url.LastIndexOf("/") - 1);
-                var s_path = _sSelectedDrive + "//Ap4//";
+                var s_path = _sSelectedDrive + "Ap4//";
 
                 wc.DownloadFileAsync(new Uri(url), s_path + s_fileName);
 

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using FreeFileManager;
+
+namespace Free_File_Manger
+{
+    public class ucTitles : UserControl
+    {
+        public event EventHandler _btAddRemoveRestore;
+        private FlowLayoutPanel flp_Title;
+        private PictureBox pb_Image;
+        private List<CheckBox> lFileBoxes = new List<CheckBox>();
+
+        public ucTitles(cTitleDescription cTitle)
+        {
+            InitializeComponent();
+            flp_Title.Controls.Add(NewLabel(cTitle.STitle, new Font(Font, FontStyle.Bold)));
+            if (!string.IsNullOrEmpty(cTitle.SImageLocation))
+            {
+                flp_Title.Controls.Add(pb_Image);
+                pb_Image.LoadAsync(cTitle.SImageLocation);
+            }
+            flp_Title.Controls.Add(NewLabel(cTitle.SDescription, Font));
+            foreach (var file in cTitle.LDownloadFiles)
+            {
+                var cb_File = new CheckBox();
+                cb_File.AutoSize = true;
+                cb_File.Text = file.SName + " (" + string.Join(", ", file.SLanguage) + ")";
+                cb_File.Tag = file;
+                cb_File.CheckedChanged += cb_File_CheckedChanged;
+                lFileBoxes.Add(cb_File);
+                flp_Title.Controls.Add(cb_File);
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            flp_Title = new FlowLayoutPanel();
+            pb_Image = new PictureBox();
+            flp_Title.FlowDirection = FlowDirection.TopDown;
+            flp_Title.WrapContents = false;
+            flp_Title.AutoSize = true;
+            flp_Title.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            flp_Title.MinimumSize = new Size(250, 0);
+            flp_Title.MaximumSize = new Size(250, 0);
+            pb_Image.Size = new Size(96, 96);
+            pb_Image.SizeMode = PictureBoxSizeMode.Zoom;
+            pb_Image.InitialImage = null;
+            pb_Image.ErrorImage = null;
+            pb_Image.LoadCompleted += pb_Image_LoadCompleted;
+            Controls.Add(flp_Title);
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            BorderStyle = BorderStyle.FixedSingle;
+        }
+
+        private Label NewLabel(string sText, Font font)
+        {
+            var lb_Text = new Label();
+            lb_Text.AutoSize = true;
+            lb_Text.MaximumSize = new Size(240, 0);
+            lb_Text.Font = font;
+            lb_Text.Text = sText;
+            return lb_Text;
+        }
+
+        public void UnCheckAll()
+        {
+            foreach (var cb_File in lFileBoxes)
+            {
+                cb_File.Checked = false;
+            }
+        }
+
+        private void cb_File_CheckedChanged(object sender, EventArgs e)
+        {
+            var cb_File = (CheckBox)sender;
+            if (_btAddRemoveRestore != null)
+            {
+                _btAddRemoveRestore(new KeyValuePair<string, cFile>(cb_File.Checked ? "Add" : "Remove", (cFile)cb_File.Tag), e);
+            }
+        }
+
+        private void pb_Image_LoadCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                pb_Image.Visible = false;
+            }
+        }
+    }
+}
