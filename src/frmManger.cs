@@ -997,7 +997,7 @@ namespace Free_File_Manger
                     LoadCustomFiles();
                     DisplayUserControl(cFilesUserXML);
                 }
-                DownloadButtons(false);
+                DownloadButtons(true);
 
             }
 
