@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using FreeFileManager;
 
@@ -21,7 +23,10 @@ namespace Free_File_Manger
             if (!string.IsNullOrEmpty(cTitle.SImageLocation))
             {
                 flp_Title.Controls.Add(pb_Image);
-                pb_Image.LoadAsync(cTitle.SImageLocation);
+                // loaded off the form's thread: under Mono a request begun there holds its connection
+                // until that thread is free, and the form's next request on that thread then waits forever
+                Task.Run(() => new WebClient().DownloadData(cTitle.SImageLocation))
+                    .ContinueWith(ShowImage, TaskScheduler.FromCurrentSynchronizationContext());
             }
             flp_Title.Controls.Add(NewLabel(cTitle.SDescription, Font));
             foreach (var file in cTitle.LDownloadFiles)
@@ -48,9 +53,6 @@ namespace Free_File_Manger
             flp_Title.MaximumSize = new Size(250, 0);
             pb_Image.Size = new Size(96, 96);
             pb_Image.SizeMode = PictureBoxSizeMode.Zoom;
-            pb_Image.InitialImage = null;
-            pb_Image.ErrorImage = null;
-            pb_Image.LoadCompleted += pb_Image_LoadCompleted;
             Controls.Add(flp_Title);
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -84,11 +86,15 @@ namespace Free_File_Manger
             }
         }
 
-        private void pb_Image_LoadCompleted(object sender, AsyncCompletedEventArgs e)
+        private void ShowImage(Task<byte[]> tDownload)
         {
-            if (e.Error != null)
+            if (tDownload.Exception != null)
             {
                 pb_Image.Visible = false;
+            }
+            else if (!IsDisposed)
+            {
+                pb_Image.Image = Image.FromStream(new MemoryStream(tDownload.Result));
             }
         }
     }
