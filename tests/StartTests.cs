@@ -60,5 +60,32 @@ namespace Free_File_Manger.Tests
                 WebRequest.DefaultWebProxy = proxy;
             }
         }
+
+        [Fact]
+        public void CheckForUpdatesReportsNewerVersion()
+        {
+            Ui.Desk();
+            using (var form = Ui.Open())
+            {
+                var texts = Ui.Answer("OK", () => Ui.Call(form, "lb_UpdateCheck_LinkClicked", null, null));
+                Assert.Equal("A newer version, 1.1.0.0, is available. You have version 1.0.0.0.", Assert.Single(texts));
+            }
+        }
+
+        [Fact]
+        public void SupportAndHowToUseOpenAndClose()
+        {
+            Ui.Desk();
+            using (var form = Ui.Open())
+            {
+                var texts = Ui.Answer("Close", () =>
+                {
+                    Ui.Call(form, "linkSupport_LinkClicked", null, null);
+                    Ui.Call(form, "simpleButton1_Click", null, EventArgs.Empty);
+                });
+                Assert.Equal(new[] { "Support", "How to Use" }, texts);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is SupportForm || f is HowToUse);
+            }
+        }
     }
 }
