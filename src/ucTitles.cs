@@ -57,6 +57,7 @@ namespace Free_File_Manger
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
             BorderStyle = BorderStyle.FixedSingle;
+            Font = new Font("Tahoma", 8.25F);
         }
 
         private Label NewLabel(string sText, Font font)
