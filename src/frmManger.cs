@@ -202,6 +202,10 @@ namespace Free_File_Manger
         private void RefreshAttachedPens()
         {
             DeviceScan ds = new DeviceScan(Win32.GUID_DEVINTERFACE_USB_DEVICE);
+            _bPenConnected = false;
+            lb_PenStatus.Text = "Pen Not Connected";
+            img_PenConnected.Image = Properties.Resources.cross_pen;
+            _iPenConnected = 0;
             foreach (var deviceID in ds.Keys)
             {
                 foreach (KeyValuePair<string, string> kvp in d_PenFinder)
@@ -212,10 +216,6 @@ namespace Free_File_Manger
                         m_UsbWatcher_DeviceInserted(deviceID);
                         break;
                     }
-                    _bPenConnected = false;
-                    lb_PenStatus.Text = "Pen Not Connected";
-                    img_PenConnected.Image = Properties.Resources.cross_pen;
-                    _iPenConnected = 0;
                 }
             }
         }
