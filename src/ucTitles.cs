@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -14,7 +15,6 @@ namespace Free_File_Manger
         public event EventHandler _btAddRemoveRestore;
         private FlowLayoutPanel flp_Title;
         private PictureBox pb_Image;
-        private List<CheckBox> lFileBoxes = new List<CheckBox>();
 
         public ucTitles(cTitleDescription cTitle)
         {
@@ -36,7 +36,6 @@ namespace Free_File_Manger
                 cb_File.Text = file.SName + " (" + string.Join(", ", file.SLanguage) + ")";
                 cb_File.Tag = file;
                 cb_File.CheckedChanged += cb_File_CheckedChanged;
-                lFileBoxes.Add(cb_File);
                 flp_Title.Controls.Add(cb_File);
             }
         }
@@ -72,7 +71,7 @@ namespace Free_File_Manger
 
         public void UnCheckAll()
         {
-            foreach (var cb_File in lFileBoxes)
+            foreach (var cb_File in flp_Title.Controls.OfType<CheckBox>())
             {
                 cb_File.Checked = false;
             }
