@@ -94,7 +94,7 @@ namespace Free_File_Manger
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             toolStripProgressBar2.Visible = false;
-            lb_Update.Text = "Transfer Complete";
+            lb_Update.Text = e.Error == null ? "Transfer Complete" : "Transfer Failed : " + e.Error.Message;
             d_FilesToCopy.Clear();
             maxbytes = 0;
             toolStripProgressBar2.Value = 0;
@@ -107,38 +107,38 @@ namespace Free_File_Manger
             {
                 s_FILENOW = filesToCopy.Key;
                 var sPath5 = sPath4 + filesToCopy.Key;
+                byte[] buffer;
                 //opens ap4 files
-                var fileStream = new FileStream(filesToCopy.Value, FileMode.Open);
-                //gets length of ap4 files
-                var FileLen = fileStream.Length;
-                //initates a new byte array of the size of ap4 file
-                var buffer = new byte[(int)FileLen];
-                //reads every byte from ap4 and stores it int buffer
-                fileStream.Read(buffer, 0, (int)FileLen);
-                fileStream.Close();
-
-                //opens a file of same name of an ap4 at the copy location pointed
-                var WStream = new FileStream(sPath5, FileMode.Create);
-                //opens a binary writer object of above filestream
-                var bwStram = new BinaryWriter(WStream);
-
-                //loop writes the destination file in blocks of 5000 bytes
-                for (int i = 0; i < buffer.Length; i += 5000)
+                using (var fileStream = new FileStream(filesToCopy.Value, FileMode.Open))
                 {
-                    if (i + 5000 < buffer.Length)
-                    {
-                        bwStram.Write(buffer, i, 5000);
-                        bw.ReportProgress(5000);
-                    }
-                    else
-                    {
-                        bwStram.Write(buffer, i, buffer.Length - i);
-                        bw.ReportProgress(buffer.Length - i);
-                    }
+                    //gets length of ap4 files
+                    var FileLen = fileStream.Length;
+                    //initates a new byte array of the size of ap4 file
+                    buffer = new byte[(int)FileLen];
+                    //reads every byte from ap4 and stores it int buffer
+                    fileStream.Read(buffer, 0, (int)FileLen);
                 }
 
-                bwStram.Close();
-                WStream.Close();
+                //opens a file of same name of an ap4 at the copy location pointed
+                using (var WStream = new FileStream(sPath5, FileMode.Create))
+                //opens a binary writer object of above filestream
+                using (var bwStram = new BinaryWriter(WStream))
+                {
+                    //loop writes the destination file in blocks of 5000 bytes
+                    for (int i = 0; i < buffer.Length; i += 5000)
+                    {
+                        if (i + 5000 < buffer.Length)
+                        {
+                            bwStram.Write(buffer, i, 5000);
+                            bw.ReportProgress(5000);
+                        }
+                        else
+                        {
+                            bwStram.Write(buffer, i, buffer.Length - i);
+                            bw.ReportProgress(buffer.Length - i);
+                        }
+                    }
+                }
                 /////////////Write 7 byte APF stuffs/////////
 
                 if (_bApfneeded)
@@ -283,6 +283,7 @@ namespace Free_File_Manger
                         _bApfneeded = false;
                     }
                     refresh = true;
+                    break;
                 }
             }
         }
@@ -316,8 +317,10 @@ namespace Free_File_Manger
         private void frmManger_DragEnter(object sender, DragEventArgs e)
         {
             e.Effect = DragDropEffects.None;
-            if (_bPenConnected)
+            if (_bPenConnected && !bw.IsBusy)
             {
+                d_FilesToCopy.Clear();
+                maxbytes = 0;
                 var paths = e.Data.GetData(DataFormats.FileDrop, false) as string[];
                 if (paths == null)
                 {
@@ -501,6 +504,10 @@ namespace Free_File_Manger
 
         public void DisplayControl(Dictionary<string, cTitleDescription> _CFiles)
         {
+            foreach (var title in tbpnl_SiteFiles.Controls.Cast<Control>().ToList())
+            {
+                title.Dispose();
+            }
             tbpnl_SiteFiles.Controls.Clear();
             foreach (var kvp in _CFiles)
             {
@@ -643,7 +650,7 @@ namespace Free_File_Manger
                     newFile.Close();
                 }
 
-                toolStripStatusLabel3.Text = "Downloading (" + i + " of " + FilesToCopy.Count + ")" + s_fileName;
+                toolStripStatusLabel3.Text = "Downloading (" + i + " of " + (i + _downloadUrls.Count) + ")" + s_fileName;
                 i++;
                 refresh = true;
             }
@@ -658,7 +665,7 @@ namespace Free_File_Manger
 
         private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            if (_downloadUrls.Count != 0)
+            if (_downloadUrls.Count != 0 && e.Error == null)
             {
                 DownloadFile();
             }
@@ -667,10 +674,23 @@ namespace Free_File_Manger
                 splitContainerControl1.Panel1.Enabled = true;
                 DownloadControls(false);
                 FilesToCopy.Clear();
+                UserFilesToCopy.Clear();
                 i = 1;
-                XtraMessageBox.Show("File Transfer Complete!", "Download Success",
-                                    MessageBoxButtons.OK);
+                if (e.Error != null)
+                {
+                    XtraMessageBox.Show("File Transfer Failed! " + e.Error.Message, "Download Error",
+                                        MessageBoxButtons.OK);
+                }
+                else
+                {
+                    XtraMessageBox.Show("File Transfer Complete!", "Download Success",
+                                        MessageBoxButtons.OK);
+                }
                 foreach (ucTitles tc in tbpnl_SiteFiles.Controls)
+                {
+                    tc.UnCheckAll();
+                }
+                foreach (ucTitles tc in tbpnl_YourFiles.Controls)
                 {
                     tc.UnCheckAll();
                 }
@@ -681,7 +701,7 @@ namespace Free_File_Manger
         {
             double receive = double.Parse(e.BytesReceived.ToString());
             double total = double.Parse(e.TotalBytesToReceive.ToString());
-            double percentage = receive / total * 100;
+            double percentage = total > 0 ? receive / total * 100 : 0;
             int fPercentage = (int)percentage;
             toolStripProgressBar2.Value = int.Parse(Math.Truncate(percentage).ToString());
             toolStripStatusLabel4.Text = fPercentage + "%Complete";
@@ -809,7 +829,7 @@ namespace Free_File_Manger
         {
             tabPenMainControl.SelectedTabPage = tabPenFiles;
             string sTitleName = mr_Titles.Text.ToString();
-            string sLanguage = cb_Languages.SelectedText.ToString();
+            string sLanguage = cb_Languages.Text.ToString();
             var dGeneratedDisplay = new Dictionary<string, cTitleDescription>();
             dGeneratedDisplay = FindFiles(sTitleName, sLanguage);
             DisplayControl(dGeneratedDisplay);
@@ -995,7 +1015,10 @@ namespace Free_File_Manger
                 if (cFilesUserXML == null)
                 {
                     LoadCustomFiles();
-                    DisplayUserControl(cFilesUserXML);
+                    if (cFilesUserXML != null)
+                    {
+                        DisplayUserControl(cFilesUserXML);
+                    }
                 }
                 DownloadButtons(true);
 
@@ -1110,6 +1133,7 @@ namespace Free_File_Manger
                     }
                 }
                 refresh = true;
+                FilesToDelete.Clear();
             }
             else { XtraMessageBox.Show("Select Some Files to Delete first", "Delete Message", MessageBoxButtons.OK); }
             bt_FilesOnPenClick(null, null);
@@ -1127,7 +1151,7 @@ namespace Free_File_Manger
             lb_ErrorReport.Text = "";
             lb_ErrorReport.Visible = false;
             var cHelper = new cHelper();
-            string sUserName = tb_NewUsername.Text;
+            sUserName = tb_NewUsername.Text;
             string sPassword = tb_NewPassword.Text;
             string sEmail = tb_NewEmail.Text;
             string sFullName = tb_FullName.Text;

@@ -22,10 +22,7 @@ namespace Free_File_Manger.Tests
         static string[] Search(frmManger form, string sTitle, string sLanguage)
         {
             Ui.Get<MRUEdit>(form, "mr_Titles").Text = sTitle;
-            var languages = Ui.Get<ComboBoxEdit>(form, "cb_Languages");
-            languages.Focus();
-            languages.SelectedItem = sLanguage;
-            Ui.Get<SimpleButton>(form, "bt_CustomSearch").Focus();
+            Ui.Get<ComboBoxEdit>(form, "cb_Languages").SelectedItem = sLanguage;
             Ui.Call(form, "bt_CustomSearch_Click", null, EventArgs.Empty);
             return Shown(form);
         }

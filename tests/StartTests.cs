@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -45,20 +44,14 @@ namespace Free_File_Manger.Tests
         public void UnreachableSiteIsReportedThenLoginPanel()
         {
             Ui.Desk();
-            var proxy = WebRequest.DefaultWebProxy;
-            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9/");
-            try
+            Ui.Offline(() =>
             {
                 frmManger form = null;
                 var texts = Ui.Answer("OK", () => form = Ui.Open());
                 Assert.Contains("There has been an error in communication with server", Assert.Single(texts));
                 Assert.Equal(0, form.Controls.GetChildIndex(Ui.Get<PanelControl>(form, "pnl_Login")));
                 form.Dispose();
-            }
-            finally
-            {
-                WebRequest.DefaultWebProxy = proxy;
-            }
+            });
         }
 
         [Fact]

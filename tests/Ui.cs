@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -83,6 +84,21 @@ namespace Free_File_Manger.Tests
                 timer.Dispose();
             }
             return texts;
+        }
+
+        // Runs `action` with the site out of reach.
+        public static void Offline(Action action)
+        {
+            var proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9/");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+            }
         }
 
         public static IEnumerable<Control> Controls(Control parent)

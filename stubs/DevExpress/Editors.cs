@@ -60,26 +60,12 @@ namespace DevExpress.XtraEditors
 
     public class ComboBoxEdit : ComboBox
     {
-        private string selectedText = "";
-
         public ComboBoxEdit()
         {
             Properties = new ComboBoxProperties(this);
         }
 
         public ComboBoxProperties Properties { get; private set; }
-
-        // As in a Windows edit box, the selection stays when the focus moves away.
-        public new string SelectedText
-        {
-            get { return ContainsFocus ? base.SelectedText : selectedText; }
-        }
-
-        protected override void OnLeave(EventArgs e)
-        {
-            selectedText = base.SelectedText;
-            base.OnLeave(e);
-        }
     }
 
     public class MRUEdit : ComboBoxEdit
