@@ -50,7 +50,6 @@ namespace Free_File_Manger
         private AutoCompleteStringCollection _acTitles = new AutoCompleteStringCollection();
         private string sInitialPath = "http://www.audiosite.example/sites/audiosite.example/";
         private int i = 1;
-        private IWebProxy proxy;
         private string sUserName;
 
         public frmManger()
@@ -78,10 +77,6 @@ namespace Free_File_Manger
 
             toolStripProgressBar2.Value = 0;
             RefreshAttachedPens();
-            var defaultProxy = new WebProxy();
-            defaultProxy.UseDefaultCredentials = true;
-            defaultProxy.Credentials = CredentialCache.DefaultCredentials; // applies the users default credentials
-            
         }
 
         private void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -146,10 +141,8 @@ namespace Free_File_Manger
                     string s_ApfName = filesToCopy.Key.Replace(".ap4", "");
                     var s_ApfPath = _sSelectedDrive + "Rec//" + s_ApfName + ".apf";
 
-                    var APFData = Properties.Resources._1_Start;
-                    var APFData7Bytes = (byte[])APFData;
                     var newFile = new BinaryWriter(File.Create(s_ApfPath));
-                    newFile.Write(APFData7Bytes);
+                    newFile.Write(Properties.Resources._1_Start);
                     newFile.Flush();
                     newFile.Close();
                 }
@@ -179,13 +172,11 @@ namespace Free_File_Manger
             loadOPenScreen.makeProgress(50);
             LoadListing();
             loadOPenScreen.makeProgress(25);
-            Dictionary<string, string> d_FilesOnDisk = new Dictionary<string, string>();
             loadOPenScreen.MessageShow("Adding Titles");
             Size = new Size(600, 450);
             pnl_Login.Dock = DockStyle.Fill;
             pnl_LoginMain.BringToFront();
             pnl_LoginMain.Dock = DockStyle.Fill;
-            pnl_Register.Dock = DockStyle.Fill;
             pnl_Register.Dock = DockStyle.Fill;
             pnlTitlesDisplay.Dock = DockStyle.Fill;
             pnl_PenFiles.Dock = DockStyle.Fill;
@@ -254,7 +245,6 @@ namespace Free_File_Manger
                         lb_PenStatus.Text = "RecorderPEN";
                         img_PenConnected.Image = Properties.Resources.RecordPEN;
                         _iPenConnected++;
-                        _bPenConnected = true;
                         _bApfneeded = true;
                     }
 
@@ -267,7 +257,6 @@ namespace Free_File_Manger
                         lb_PenStatus.Text = "Connected";
                         img_PenConnected.Image = Properties.Resources.Penfriend;
                         _iPenConnected++;
-                        _bPenConnected = true;
                         _bApfneeded = true;
                     }
 
@@ -279,7 +268,6 @@ namespace Free_File_Manger
                         _bPenConnected = true;
                         img_PenConnected.Image = Properties.Resources.penpal;
                         _iPenConnected++;
-                        _bPenConnected = true;
                         _bApfneeded = false;
                     }
                     refresh = true;
@@ -408,11 +396,8 @@ namespace Free_File_Manger
 
         private Dictionary<string, cTitleDescription> GetTitles(XmlDocument urlReturn)
         {
-            int j = 0;
             var d_Titles = new Dictionary<string, cTitleDescription>();
-            var a = new XmlDocument();
-            a = urlReturn;
-            var xmlNodeList = a.GetElementsByTagName("node");
+            var xmlNodeList = urlReturn.GetElementsByTagName("node");
             
             foreach (XmlNode node in xmlNodeList)
             {
@@ -438,29 +423,25 @@ namespace Free_File_Manger
                 //If title already exists  just add download to link to title
                 if (d_Titles.ContainsKey(sTitle))
                 {
-                    j++;
                     d_Titles[sTitle].LDownloadFiles.Add(cNewDownloadFile);
                 }
                 else
                 {
-                    j++;
                     var lNewDownloadFile = new List<cFile>();
                     lNewDownloadFile.Add(cNewDownloadFile);
                     d_Titles.Add(sTitle,
                                  new cTitleDescription(sTitle, sDescription, sImage, lNewDownloadFile));
                 }
             }
-            j.ToString();
             return d_Titles;
         }
 
         public string CheckXml(XmlNode xNode, string sElementName)
         {
             var sReturn = "";
-            var qs = sElementName;
             try
             {
-                sReturn = xNode[qs].InnerText.ToString();
+                sReturn = xNode[sElementName].InnerText;
             }
             catch (Exception ex)
             {
@@ -484,7 +465,7 @@ namespace Free_File_Manger
                     client.Proxy = proxy;
                 }
                 var dankeStream =
-                    new MemoryStream(client.DownloadData("http://www.audiosite.example//sites/audiosite.example/FreeLINKUSA.xml"));
+                    new MemoryStream(client.DownloadData(sFallBackAdress));
                 var reader = new XmlTextReader(dankeStream);
                 reader.DtdProcessing = DtdProcessing.Ignore;
                 xmlDoc.Load(reader);
@@ -635,17 +616,15 @@ namespace Free_File_Manger
                 var s_fileName = url.Substring(url.LastIndexOf("/") + 1, url.Length - url.LastIndexOf("/") - 1);
                 var s_path = _sSelectedDrive + "Ap4//";
 
-                wc.DownloadFileAsync(new Uri(url), s_path + s_fileName);
+                wc.DownloadFileAsync(uri, s_path + s_fileName);
 
                 if (_bApfneeded)
                 {
                     string s_ApfName = s_fileName.Replace(".ap4", "");
                     var s_ApfPath = _sSelectedDrive + "Rec//" + s_ApfName + ".apf";
 
-                    var APFData = Properties.Resources._1_Start;
-                    var APFData7Bytes = (byte[])APFData;
                     var newFile = new BinaryWriter(File.Create(s_ApfPath));
-                    newFile.Write(APFData7Bytes);
+                    newFile.Write(Properties.Resources._1_Start);
                     newFile.Flush();
                     newFile.Close();
                 }
@@ -699,11 +678,11 @@ namespace Free_File_Manger
 
         private void client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            double receive = double.Parse(e.BytesReceived.ToString());
-            double total = double.Parse(e.TotalBytesToReceive.ToString());
+            double receive = e.BytesReceived;
+            double total = e.TotalBytesToReceive;
             double percentage = total > 0 ? receive / total * 100 : 0;
             int fPercentage = (int)percentage;
-            toolStripProgressBar2.Value = int.Parse(Math.Truncate(percentage).ToString());
+            toolStripProgressBar2.Value = fPercentage;
             toolStripStatusLabel4.Text = fPercentage + "%Complete";
         }
 
@@ -719,7 +698,7 @@ namespace Free_File_Manger
                 if (CheckIfUriIsReachable("http://www.audiosite.example"))
                 {
                     bool bLogged = cHelper.Login(sUserName, password);
-                    if (bLogged == true)
+                    if (bLogged)
                     {
                         Size = new Size(948, 574);
                         pnl_Login.SendToBack();
@@ -801,11 +780,10 @@ namespace Free_File_Manger
                 client.Proxy = proxy;
             }
             var dankeStream =
-                new MemoryStream(client.DownloadData("http://www.audiosite.example/assignedtitles.xml/" + sUserName));
+                new MemoryStream(client.DownloadData(sFallBackAdress));
             var reader = new XmlTextReader(dankeStream);
             reader.DtdProcessing = DtdProcessing.Ignore;
             xmlDoc.Load(reader);
-                cFilesUserXML = new Dictionary<string, cTitleDescription>();
             cFilesUserXML = GetTitles(xmlDoc);
         }
             catch (Exception ex)
@@ -828,17 +806,15 @@ namespace Free_File_Manger
         private void bt_CustomSearch_Click(object sender, EventArgs e)
         {
             tabPenMainControl.SelectedTabPage = tabPenFiles;
-            string sTitleName = mr_Titles.Text.ToString();
-            string sLanguage = cb_Languages.Text.ToString();
-            var dGeneratedDisplay = new Dictionary<string, cTitleDescription>();
-            dGeneratedDisplay = FindFiles(sTitleName, sLanguage);
+            string sTitleName = mr_Titles.Text;
+            string sLanguage = cb_Languages.Text;
+            var dGeneratedDisplay = FindFiles(sTitleName, sLanguage);
             DisplayControl(dGeneratedDisplay);
         }
 
         private Dictionary<string, cTitleDescription> FindFiles(string sTitleName, string sLanguage)
         {
             var dGeneratedDisplay = new Dictionary<string, cTitleDescription>();
-            dGeneratedDisplay.Clear();
 
             if (!String.IsNullOrEmpty(sTitleName))
             {
@@ -870,7 +846,6 @@ namespace Free_File_Manger
                             }
                         }
                     }
-                    dTitleFiles.Clear();
                     dTitleFiles = dFilteredResult;
                 }
                 dGeneratedDisplay = dTitleFiles;
@@ -895,7 +870,6 @@ namespace Free_File_Manger
                         }
                     }
                 }
-                dGeneratedDisplay.Clear();
                 dGeneratedDisplay = dSearchResult;
             }
 
@@ -1048,7 +1022,7 @@ namespace Free_File_Manger
             var sFilesOnDisk = Directory.GetFiles(_sSelectedDrive + "Ap4", "*.ap4");
             foreach (var nonupdatedFile in sFilesOnDisk)
             {
-                var cOnDiskFile = new cFile(Path.GetFileName(nonupdatedFile).ToString(), nonupdatedFile, null, null);
+                var cOnDiskFile = new cFile(Path.GetFileName(nonupdatedFile), nonupdatedFile, null, null);
                 lPenFiles.Add(cOnDiskFile);
             }
 
@@ -1105,7 +1079,6 @@ namespace Free_File_Manger
                 try
                 {
                     response = (HttpWebResponse)request.GetResponse();
-                    HttpStatusCode statuscode = response.StatusCode;
                 }
                 catch (Exception ex)
                 {
@@ -1155,7 +1128,7 @@ namespace Free_File_Manger
             string sPassword = tb_NewPassword.Text;
             string sEmail = tb_NewEmail.Text;
             string sFullName = tb_FullName.Text;
-            string sUserType = radioGroup1.Text.ToString();
+            string sUserType = radioGroup1.Text;
             string sInstituition = tb_InstituitionName.Text;
             var dDefinerProperty = new Dictionary<string, string>();
             dDefinerProperty.Add("username", sUserName);
@@ -1165,19 +1138,19 @@ namespace Free_File_Manger
             dDefinerProperty.Add("instituition", sInstituition);
             dDefinerProperty.Add("user_roles", sUserType);
             bool noerrors = false;
-            if (String.IsNullOrEmpty(tb_NewUsername.Text.ToString()))
+            if (String.IsNullOrEmpty(tb_NewUsername.Text))
             {
                 lb_ErrorReport.Visible = true;
                 noerrors = true;
                 lb_ErrorReport.Text = "Username cannot be left empty \n";
             }
-            if (String.IsNullOrEmpty(tb_NewPassword.Text.ToString()))
+            if (String.IsNullOrEmpty(tb_NewPassword.Text))
             {
                 lb_ErrorReport.Visible = true;
                 noerrors = true;
                 lb_ErrorReport.Text += "Password cannot be left empty \n";
             }
-            if (String.IsNullOrEmpty(tb_FullName.Text.ToString()))
+            if (String.IsNullOrEmpty(tb_FullName.Text))
             {
                 lb_ErrorReport.Visible = true;
                 noerrors = true;
@@ -1232,7 +1205,7 @@ namespace Free_File_Manger
 
         private void radioGroup1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string sSelectedOption = radioGroup1.Text.ToString();
+            string sSelectedOption = radioGroup1.Text;
             if (sSelectedOption == "7" || sSelectedOption == "6")
             {
                 lb_Instituition.Visible = true;
@@ -1256,11 +1229,8 @@ namespace Free_File_Manger
         {
             foreach (var tc in cFilesXML)
             {
-                var urls = tc.Value.LDownloadFiles;
-                foreach (var l in urls)
+                foreach (var l in tc.Value.LDownloadFiles)
                 {
-                    bool isFine = true;
-
                     HttpWebResponse response = null;
                     var request = (HttpWebRequest)WebRequest.Create(l.SFileLocation);
                     request.Method = "HEAD";
@@ -1270,7 +1240,7 @@ namespace Free_File_Manger
                     }
                     catch (WebException ex)
                     {
-                        Console.Write(tc.Key.ToString() + "," + l.SName + "," + l.SFileName);
+                        Console.Write(tc.Key + "," + l.SName + "," + l.SFileName);
                     }
                     finally
                     {
@@ -1285,11 +1255,7 @@ namespace Free_File_Manger
 
         private string removeHTML(string s)
         {
-            string output = s;
-            string result = Regex.Replace(output, "<[^>]*>",
-                                          string.Empty);
-
-            return result;
+            return Regex.Replace(s, "<[^>]*>", string.Empty);
         }
 
         private IContainer components;
