@@ -49,7 +49,7 @@ namespace Free_File_Manger
         private BindingList<string> blLanguages = new BindingList<string>();
         private AutoCompleteStringCollection _acTitles = new AutoCompleteStringCollection();
         private string sInitialPath = "http://www.audiosite.example/sites/audiosite.example/";
-        private int i = 1;
+        private int _iDownloadNumber = 1;
         private string sUserName;
 
         public frmManger()
@@ -97,11 +97,11 @@ namespace Free_File_Manger
 
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
-            var sPath4 = _sSelectedDrive + "Ap4//";
+            var sAp4Folder = _sSelectedDrive + "Ap4//";
             foreach (var filesToCopy in d_FilesToCopy)
             {
                 s_FILENOW = filesToCopy.Key;
-                var sPath5 = sPath4 + filesToCopy.Key;
+                var sDestination = sAp4Folder + filesToCopy.Key;
                 byte[] buffer;
                 //opens ap4 files
                 using (var fileStream = new FileStream(filesToCopy.Value, FileMode.Open))
@@ -115,7 +115,7 @@ namespace Free_File_Manger
                 }
 
                 //opens a file of same name of an ap4 at the copy location pointed
-                using (var WStream = new FileStream(sPath5, FileMode.Create))
+                using (var WStream = new FileStream(sDestination, FileMode.Create))
                 //opens a binary writer object of above filestream
                 using (var bwStram = new BinaryWriter(WStream))
                 {
@@ -239,8 +239,8 @@ namespace Free_File_Manger
                         || kvp.Key == "RecorderPEN Generation 3 (dark blue)"
                         || kvp.Key == "RecorderPEN Generation 3 (Black Top)")
                     {
-                        var ojbUsbPen = new USBMassSorageDevice("", sDeviceID);
-                        _sSelectedDrive = ojbUsbPen.DriveLetter + ":\\";
+                        var objUsbPen = new USBMassSorageDevice("", sDeviceID);
+                        _sSelectedDrive = objUsbPen.DriveLetter + ":\\";
                         _bPenConnected = true;
                         lb_PenStatus.Text = "RecorderPEN";
                         img_PenConnected.Image = Properties.Resources.RecordPEN;
@@ -356,7 +356,7 @@ namespace Free_File_Manger
 
         private void CopyFiles(Dictionary<string, string> d_FoundFiles)
         {
-            var sPath5 = _sSelectedDrive + "AP4\\";
+            var sAp4Folder = _sSelectedDrive + "AP4\\";
 
             toolStripProgressBar2.Visible = true;
             toolStripProgressBar2.Step = 1;
@@ -365,10 +365,10 @@ namespace Free_File_Manger
 
             foreach (var pair in d_FoundFiles)
             {
-                var sPath4 = sPath5 + pair.Key;
+                var sDestination = sAp4Folder + pair.Key;
 
                 lb_Update.Text = "Copying File " + pair.Key;
-                File.Copy(pair.Value, sPath4, true);
+                File.Copy(pair.Value, sDestination, true);
                 toolStripProgressBar2.PerformStep();
             }
         }
@@ -464,9 +464,9 @@ namespace Free_File_Manger
                     proxy.Credentials = CredentialCache.DefaultCredentials;
                     client.Proxy = proxy;
                 }
-                var dankeStream =
+                var xmlStream =
                     new MemoryStream(client.DownloadData(sFallBackAdress));
-                var reader = new XmlTextReader(dankeStream);
+                var reader = new XmlTextReader(xmlStream);
                 reader.DtdProcessing = DtdProcessing.Ignore;
                 xmlDoc.Load(reader);
                 cFilesXML = GetTitles(xmlDoc);
@@ -492,9 +492,9 @@ namespace Free_File_Manger
             tbpnl_SiteFiles.Controls.Clear();
             foreach (var kvp in _CFiles)
             {
-                var i = new ucTitles(kvp.Value);
-                tbpnl_SiteFiles.Controls.Add(i);
-                i._btAddRemoveRestore += LoadFiles;
+                var title = new ucTitles(kvp.Value);
+                tbpnl_SiteFiles.Controls.Add(title);
+                title._btAddRemoveRestore += LoadFiles;
             }
             pnlTitlesDisplay.AutoScrollPosition = new Point(0, 0);
             tbpnl_SiteFiles.AutoScrollPosition = new Point(0, 0);
@@ -505,9 +505,9 @@ namespace Free_File_Manger
             tbpnl_YourFiles.Controls.Clear();
             foreach (var kvp in _CFiles)
             {
-                var i = new ucTitles(kvp.Value);
-                tbpnl_YourFiles.Controls.Add(i);
-                i._btAddRemoveRestore += LoadUserFiles;
+                var title = new ucTitles(kvp.Value);
+                tbpnl_YourFiles.Controls.Add(title);
+                title._btAddRemoveRestore += LoadUserFiles;
             }
             pnlYourFiles.AutoScrollPosition = new Point(0, 0);
             tbpnl_YourFiles.AutoScrollPosition = new Point(0, 0);
@@ -629,8 +629,8 @@ namespace Free_File_Manger
                     newFile.Close();
                 }
 
-                toolStripStatusLabel3.Text = "Downloading (" + i + " of " + (i + _downloadUrls.Count) + ")" + s_fileName;
-                i++;
+                toolStripStatusLabel3.Text = "Downloading (" + _iDownloadNumber + " of " + (_iDownloadNumber + _downloadUrls.Count) + ")" + s_fileName;
+                _iDownloadNumber++;
                 refresh = true;
             }
         }
@@ -654,7 +654,7 @@ namespace Free_File_Manger
                 DownloadControls(false);
                 FilesToCopy.Clear();
                 UserFilesToCopy.Clear();
-                i = 1;
+                _iDownloadNumber = 1;
                 if (e.Error != null)
                 {
                     XtraMessageBox.Show("File Transfer Failed! " + e.Error.Message, "Download Error",
@@ -779,9 +779,9 @@ namespace Free_File_Manger
                 proxy.Credentials = CredentialCache.DefaultCredentials;
                 client.Proxy = proxy;
             }
-            var dankeStream =
+            var xmlStream =
                 new MemoryStream(client.DownloadData(sFallBackAdress));
-            var reader = new XmlTextReader(dankeStream);
+            var reader = new XmlTextReader(xmlStream);
             reader.DtdProcessing = DtdProcessing.Ignore;
             xmlDoc.Load(reader);
             cFilesUserXML = GetTitles(xmlDoc);
@@ -963,9 +963,9 @@ namespace Free_File_Manger
                         tbpnl_PenFiles.Controls.Clear();
                         foreach (var kvp in cFilesonPEN)
                         {
-                            var i = new ucTitles(kvp.Value);
-                            tbpnl_PenFiles.Controls.Add(i);
-                            i._btAddRemoveRestore += LoadFilesToDelete;
+                            var title = new ucTitles(kvp.Value);
+                            tbpnl_PenFiles.Controls.Add(title);
+                            title._btAddRemoveRestore += LoadFilesToDelete;
                         }
                     }
                     pnl_PenFiles.AutoScrollPosition = new Point(0, 0);
@@ -1130,35 +1130,35 @@ namespace Free_File_Manger
             string sFullName = tb_FullName.Text;
             string sUserType = radioGroup1.Text;
             string sInstituition = tb_InstituitionName.Text;
-            var dDefinerProperty = new Dictionary<string, string>();
-            dDefinerProperty.Add("username", sUserName);
-            dDefinerProperty.Add("password", sPassword);
-            dDefinerProperty.Add("email", sEmail);
-            dDefinerProperty.Add("fullname", sFullName);
-            dDefinerProperty.Add("instituition", sInstituition);
-            dDefinerProperty.Add("user_roles", sUserType);
-            bool noerrors = false;
+            var dAccount = new Dictionary<string, string>();
+            dAccount.Add("username", sUserName);
+            dAccount.Add("password", sPassword);
+            dAccount.Add("email", sEmail);
+            dAccount.Add("fullname", sFullName);
+            dAccount.Add("instituition", sInstituition);
+            dAccount.Add("user_roles", sUserType);
+            bool bErrors = false;
             if (String.IsNullOrEmpty(tb_NewUsername.Text))
             {
                 lb_ErrorReport.Visible = true;
-                noerrors = true;
+                bErrors = true;
                 lb_ErrorReport.Text = "Username cannot be left empty \n";
             }
             if (String.IsNullOrEmpty(tb_NewPassword.Text))
             {
                 lb_ErrorReport.Visible = true;
-                noerrors = true;
+                bErrors = true;
                 lb_ErrorReport.Text += "Password cannot be left empty \n";
             }
             if (String.IsNullOrEmpty(tb_FullName.Text))
             {
                 lb_ErrorReport.Visible = true;
-                noerrors = true;
+                bErrors = true;
                 lb_ErrorReport.Text += "Fullname cannot be left empty \n";
             }
-            if (!noerrors)
+            if (!bErrors)
             {
-                string response = cHelper.Register(dDefinerProperty);
+                string response = cHelper.Register(dAccount);
                 if (response.Contains("The name " + sUserName + " is already taken"))
                 {
                     lb_ErrorReport.Visible = true;
@@ -1225,14 +1225,14 @@ namespace Free_File_Manger
         }
 
         private List<cFile> UserFilesToCopy = new List<cFile>();
-        private void bt__Click(object sender, EventArgs e)
+        private void bt_CheckLinks_Click(object sender, EventArgs e)
         {
             foreach (var tc in cFilesXML)
             {
-                foreach (var l in tc.Value.LDownloadFiles)
+                foreach (var file in tc.Value.LDownloadFiles)
                 {
                     HttpWebResponse response = null;
-                    var request = (HttpWebRequest)WebRequest.Create(l.SFileLocation);
+                    var request = (HttpWebRequest)WebRequest.Create(file.SFileLocation);
                     request.Method = "HEAD";
                     try
                     {
@@ -1240,7 +1240,7 @@ namespace Free_File_Manger
                     }
                     catch (WebException ex)
                     {
-                        Console.Write(tc.Key + "," + l.SName + "," + l.SFileName);
+                        Console.Write(tc.Key + "," + file.SName + "," + file.SFileName);
                     }
                     finally
                     {
@@ -1324,7 +1324,7 @@ namespace Free_File_Manger
         private RadioGroup radioGroup1;
         private RichTextBox lb_ErrorReport;
         private SimpleButton bt_LoginBak;
-        private SimpleButton bt_;
+        private SimpleButton bt_CheckLinks;
         private FlowLayoutPanel tbpnl_SiteFiles;
 
         protected override void Dispose(bool disposing)
@@ -1345,7 +1345,7 @@ namespace Free_File_Manger
             this.lb_PenStatus = new LabelControl();
             this.lb_Update = new LabelControl();
             this.splitContainerControl1 = new SplitContainerControl();
-            this.bt_ = new SimpleButton();
+            this.bt_CheckLinks = new SimpleButton();
             this.bt_DeleteButton = new SimpleButton();
             this.btDownloadFiles = new SimpleButton();
             this.mr_Titles = new MRUEdit();
@@ -1481,7 +1481,7 @@ namespace Free_File_Manger
             this.splitContainerControl1.Dock = DockStyle.Fill;
             this.splitContainerControl1.Location = new Point(2, 2);
             this.splitContainerControl1.Name = "splitContainerControl1";
-            this.splitContainerControl1.Panel1.Controls.Add(this.bt_);
+            this.splitContainerControl1.Panel1.Controls.Add(this.bt_CheckLinks);
             this.splitContainerControl1.Panel1.Controls.Add(this.bt_DeleteButton);
             this.splitContainerControl1.Panel1.Controls.Add(this.btDownloadFiles);
             this.splitContainerControl1.Panel1.Controls.Add(this.mr_Titles);
@@ -1499,15 +1499,15 @@ namespace Free_File_Manger
             this.splitContainerControl1.TabIndex = 7;
             this.splitContainerControl1.Text = "splitContainerControl1";
             // 
-            // bt_
+            // bt_CheckLinks
             // 
-            this.bt_.Location = new Point(17, 236);
-            this.bt_.Name = "bt_";
-            this.bt_.Size = new Size(135, 23);
-            this.bt_.TabIndex = 16;
-            this.bt_.Text = "Check";
-            this.bt_.Visible = false;
-            this.bt_.Click += new System.EventHandler(this.bt__Click);
+            this.bt_CheckLinks.Location = new Point(17, 236);
+            this.bt_CheckLinks.Name = "bt_CheckLinks";
+            this.bt_CheckLinks.Size = new Size(135, 23);
+            this.bt_CheckLinks.TabIndex = 16;
+            this.bt_CheckLinks.Text = "Check";
+            this.bt_CheckLinks.Visible = false;
+            this.bt_CheckLinks.Click += new System.EventHandler(this.bt_CheckLinks_Click);
             // 
             // bt_DeleteButton
             // 
