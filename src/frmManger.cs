@@ -483,13 +483,18 @@ namespace Free_File_Manger
             cFilesAllPenXML = cFilesXML;
         }
 
-        public void DisplayControl(Dictionary<string, cTitleDescription> _CFiles)
+        private static void ClearTitles(Control pnl_Titles)
         {
-            foreach (var title in tbpnl_SiteFiles.Controls.Cast<Control>().ToList())
+            foreach (var title in pnl_Titles.Controls.Cast<Control>().ToList())
             {
                 title.Dispose();
             }
-            tbpnl_SiteFiles.Controls.Clear();
+            pnl_Titles.Controls.Clear();
+        }
+
+        public void DisplayControl(Dictionary<string, cTitleDescription> _CFiles)
+        {
+            ClearTitles(tbpnl_SiteFiles);
             foreach (var kvp in _CFiles)
             {
                 var title = new ucTitles(kvp.Value);
@@ -502,7 +507,7 @@ namespace Free_File_Manger
         }
         public void DisplayUserControl(Dictionary<string, cTitleDescription> _CFiles)
         {
-            tbpnl_YourFiles.Controls.Clear();
+            ClearTitles(tbpnl_YourFiles);
             foreach (var kvp in _CFiles)
             {
                 var title = new ucTitles(kvp.Value);
@@ -960,7 +965,7 @@ namespace Free_File_Manger
                     SearchFiles();
                     if (cFilesonPEN.Count != tbpnl_PenFiles.Controls.Count || refresh )
                     {
-                        tbpnl_PenFiles.Controls.Clear();
+                        ClearTitles(tbpnl_PenFiles);
                         foreach (var kvp in cFilesonPEN)
                         {
                             var title = new ucTitles(kvp.Value);
@@ -974,7 +979,7 @@ namespace Free_File_Manger
                 }
                 else
                 {
-                    tbpnl_PenFiles.Controls.Clear();
+                    ClearTitles(tbpnl_PenFiles);
                     refresh = false;
                 }
 
